@@ -127,6 +127,7 @@ namespace StockComparatorsCs
             this.btnByPE_RatioLambda.TabIndex = 13;
             this.btnByPE_RatioLambda.Text = "Sort by PE Ratio";
             this.btnByPE_RatioLambda.UseVisualStyleBackColor = true;
+            this.btnByPE_RatioLambda.Click += new System.EventHandler(this.btnByPE_RatioLambda_Click);
             // 
             // btnByPriceLambda
             // 
@@ -146,6 +147,7 @@ namespace StockComparatorsCs
             this.button1.TabIndex = 15;
             this.button1.Text = "Sort by PE Ratio";
             this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // button2
             // 

@@ -192,8 +192,21 @@ namespace StockComparatorsCs
             DisplayList(newStockList);
         }
 
+        private void btnByPE_RatioLambda_Click(System.Object sender, System.EventArgs e)
+        {
+            // -> with a LAMBDA, ordered by PE Ratio; like the price view it ignores the checkbox.
+            List<Stock> newStockList = stockList.OrderBy(s => s.PeRatio).ToList();
+            DisplayList(newStockList);
+        }
+
         private void button2_Click(System.Object sender, System.EventArgs e)
         {
+            CompareByPrice2();
+        }
+
+        private void button1_Click(System.Object sender, System.EventArgs e)
+        {
+            CompareByRatio2();
         }
     }
 }
