@@ -20,8 +20,8 @@ namespace StockComparatorsCs
 
         internal Button btnByPE_RatioLambda;
         internal Button btnByPriceLambda;
-        internal Button button1;
-        internal Button button2;
+        internal Button btnByPE_RatioCompareTo;
+        internal Button btnByPriceCompareTo;
         private Label label2;
         private Label label3;
 
@@ -56,8 +56,8 @@ namespace StockComparatorsCs
             this.Label1 = new System.Windows.Forms.Label();
             this.btnByPE_RatioLambda = new System.Windows.Forms.Button();
             this.btnByPriceLambda = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btnByPE_RatioCompareTo = new System.Windows.Forms.Button();
+            this.btnByPriceCompareTo = new System.Windows.Forms.Button();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.SuspendLayout();
@@ -139,25 +139,25 @@ namespace StockComparatorsCs
             this.btnByPriceLambda.UseVisualStyleBackColor = true;
             this.btnByPriceLambda.Click += new System.EventHandler(this.btnByPriceLambda_Click);
             // 
-            // button1
+            // btnByPE_RatioCompareTo
             // 
-            this.button1.Location = new System.Drawing.Point(36, 271);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(85, 23);
-            this.button1.TabIndex = 15;
-            this.button1.Text = "Sort by PE Ratio";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnByPE_RatioCompareTo.Location = new System.Drawing.Point(36, 271);
+            this.btnByPE_RatioCompareTo.Name = "btnByPE_RatioCompareTo";
+            this.btnByPE_RatioCompareTo.Size = new System.Drawing.Size(85, 23);
+            this.btnByPE_RatioCompareTo.TabIndex = 15;
+            this.btnByPE_RatioCompareTo.Text = "Sort by PE Ratio";
+            this.btnByPE_RatioCompareTo.UseVisualStyleBackColor = true;
+            this.btnByPE_RatioCompareTo.Click += new System.EventHandler(this.btnByPE_RatioCompareTo_Click);
             // 
-            // button2
+            // btnByPriceCompareTo
             // 
-            this.button2.Location = new System.Drawing.Point(36, 227);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(85, 23);
-            this.button2.TabIndex = 14;
-            this.button2.Text = "Sort by Price";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btnByPriceCompareTo.Location = new System.Drawing.Point(36, 227);
+            this.btnByPriceCompareTo.Name = "btnByPriceCompareTo";
+            this.btnByPriceCompareTo.Size = new System.Drawing.Size(85, 23);
+            this.btnByPriceCompareTo.TabIndex = 14;
+            this.btnByPriceCompareTo.Text = "Sort by Price";
+            this.btnByPriceCompareTo.UseVisualStyleBackColor = true;
+            this.btnByPriceCompareTo.Click += new System.EventHandler(this.btnByPriceCompareTo_Click);
             // 
             // label2
             // 
@@ -184,8 +184,8 @@ namespace StockComparatorsCs
             this.ClientSize = new System.Drawing.Size(800, 450);
             this.Controls.Add(this.label3);
             this.Controls.Add(this.label2);
-            this.Controls.Add(this.button1);
-            this.Controls.Add(this.button2);
+            this.Controls.Add(this.btnByPE_RatioCompareTo);
+            this.Controls.Add(this.btnByPriceCompareTo);
             this.Controls.Add(this.btnByPE_RatioLambda);
             this.Controls.Add(this.btnByPriceLambda);
             this.Controls.Add(this.chkDescending);

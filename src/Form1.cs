@@ -199,12 +199,12 @@ namespace StockComparatorsCs
             DisplayList(newStockList);
         }
 
-        private void button2_Click(System.Object sender, System.EventArgs e)
+        private void btnByPriceCompareTo_Click(System.Object sender, System.EventArgs e)
         {
             CompareByPrice2();
         }
 
-        private void button1_Click(System.Object sender, System.EventArgs e)
+        private void btnByPE_RatioCompareTo_Click(System.Object sender, System.EventArgs e)
         {
             CompareByRatio2();
         }

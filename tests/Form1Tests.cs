@@ -60,10 +60,10 @@ namespace StockComparatorsCs.Tests
         [Fact]
         public void CompareToButtonsListTheDictionaryInCurrencyFormat()
         {
-            var byPrice = Click("button2", false);
+            var byPrice = Click("btnByPriceCompareTo", false);
             Assert.Equal(new[] { "MMA", "SBA", "LLT", "XYZ", "ABC" }, Tickers(byPrice));
             Assert.Equal("MMA, price = $40.00, P/E = 8.00", byPrice[0]);
-            var byRatio = Click("button1", false);
+            var byRatio = Click("btnByPE_RatioCompareTo", false);
             Assert.Equal(new[] { "ABC", "SBA", "MMA", "LLT", "XYZ" }, Tickers(byRatio));
             Assert.Equal("ABC, price = $80.00, P/E = 4.00", byRatio[0]);
         }
