@@ -243,7 +243,7 @@ namespace StockComparatorsCs
         public override string ToString()
         {
             // Formats with the current culture, so separators and decimals follow the user's
-            // settings; a ticker with P/E 20 and price 80 earns 4.
+            // settings; a ticker with price 80 and earnings 20 shows a P/E of 4.
             return Ticker + ", price = " + Price.ToString("n") + ", P/E = " + PeRatio.ToString("n");
         }
 
